@@ -15,6 +15,11 @@ public class Program
 		return Player;
 	}
 
+	public static string[] LightsOn(FSSunnyPlayer Player)
+	{
+		return Player.m_LightList.Where(l => l.gameObject.activeSelf).Select(l => l.name).ToArray();
+	}
+
 	// q and e in the line are the keys released in this frame; x is the player leaving the play area.
 	public static void RunFrame(FSSunnyPlayer Player, string Line)
 	{
@@ -29,7 +34,7 @@ public class Program
 		}
 		Player.SendMessage("Update");
 		Player.SendMessage("OnGUI");
-		Console.WriteLine("Skybox: " + RenderSettings.skybox.name + ", lights on: [" + string.Join(" ", Player.m_LightList.Where(l => l.gameObject.activeSelf).Select(l => l.name)) + "], fog: " + (RenderSettings.fog ? "on" : "off") + " " + RenderSettings.fogColor + ", ambient: " + RenderSettings.ambientLight);
+		Console.WriteLine("Skybox: " + RenderSettings.skybox.name + ", lights on: [" + string.Join(" ", LightsOn(Player)) + "], fog: " + (RenderSettings.fog ? "on" : "off") + " " + RenderSettings.fogColor + ", ambient: " + RenderSettings.ambientLight);
 		if (Line.Contains("x"))
 		{
 			Player.transform.localPosition = new Vector3(5, 1, 5);

@@ -1,17 +1,11 @@
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 // The stand-in's state is static and shared, so every test stays in this one class.
 public class FSSunnyPlayerTests
 {
-	static string[] LightsOn(FSSunnyPlayer Player)
-	{
-		return Player.m_LightList.Where(l => l.gameObject.activeSelf).Select(l => l.name).ToArray();
-	}
-
 	// Runs one frame for each line, as the start does, and returns what they print.
 	static string Run(FSSunnyPlayer Player, params string[] Lines)
 	{
@@ -29,7 +23,7 @@ public class FSSunnyPlayerTests
 	{
 		FSSunnyPlayer Player = Program.BuildScene();
 		Assert.Same(Player.m_SkyboxList[0], RenderSettings.skybox);
-		Assert.Equal(new[] { "Light1" }, LightsOn(Player));
+		Assert.Equal(new[] { "Light1" }, Program.LightsOn(Player));
 		Assert.True(RenderSettings.fog);
 		Assert.Equal(new Color(110f/255f, 180f/255f, 255f/255f, 255f/255f), RenderSettings.fogColor);
 		Assert.Equal(new Color(160f/255f, 160f/255f, 170f/255f, 255f/255f), RenderSettings.ambientLight);
@@ -41,14 +35,14 @@ public class FSSunnyPlayerTests
 		FSSunnyPlayer Player = Program.BuildScene(12, 10);
 		Run(Player, "q");
 		Assert.Equal("Sky12", RenderSettings.skybox.name);
-		Assert.Empty(LightsOn(Player));
+		Assert.Empty(Program.LightsOn(Player));
 		Assert.Equal(Color.white, RenderSettings.fogColor);
 		Assert.Equal(Color.white, RenderSettings.ambientLight);
 		Run(Player, "e");
 		Assert.Equal("Sky1", RenderSettings.skybox.name);
 		Run(Player, "e");
 		Assert.Equal("Sky2", RenderSettings.skybox.name);
-		Assert.Equal(new[] { "Light2" }, LightsOn(Player));
+		Assert.Equal(new[] { "Light2" }, Program.LightsOn(Player));
 		Assert.Equal(new Color(90f/255f, 210f/255f, 255f/255f, 255f/255f), RenderSettings.fogColor);
 		Assert.Equal(new Color(160f/255f, 180f/255f, 180f/255f, 255f/255f), RenderSettings.ambientLight);
 	}
