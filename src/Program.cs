@@ -6,7 +6,7 @@ using UnityEngine;
 // engine's messages, one frame for each line of standard input.
 public class Program
 {
-	public static FSSunnyPlayer BuildScene(int SkyCount = 10, int LightCount = 10)
+	public static FSSunnyPlayer BuildScene(int SkyCount, int LightCount)
 	{
 		FSSunnyPlayer Player = new FSSunnyPlayer();
 		Player.m_SkyboxList = Enumerable.Range(1, SkyCount).Select(i => new Material { name = "Sky" + i }).ToArray();

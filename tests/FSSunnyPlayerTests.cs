@@ -21,7 +21,7 @@ public class FSSunnyPlayerTests
 	[Fact]
 	public void StartAppliesTheFirstSky()
 	{
-		FSSunnyPlayer Player = Program.BuildScene();
+		FSSunnyPlayer Player = Program.BuildScene(10, 10);
 		Assert.Same(Player.m_SkyboxList[0], RenderSettings.skybox);
 		Assert.Equal(new[] { "Light1" }, Program.LightsOn(Player));
 		Assert.True(RenderSettings.fog);
@@ -50,7 +50,7 @@ public class FSSunnyPlayerTests
 	[Fact]
 	public void OnGUIDrawsInfoAndHelpWindows()
 	{
-		string Text = Run(Program.BuildScene(), "e", "e");
+		string Text = Run(Program.BuildScene(10, 10), "e", "e");
 		Assert.Contains("Window Info (" + (Screen.width - 220) + ", 5, 210, 80)", Text);
 		Assert.Contains("Window 03/10 (Sky3) (" + (Screen.width - 220) + ", " + (Screen.height - 85) + ", 210, 80)", Text);
 		Assert.Contains("Label: W/S/A/D: Move player", Text);
@@ -61,7 +61,7 @@ public class FSSunnyPlayerTests
 	[Fact]
 	public void LeavingTheTriggerResetsThePlayer()
 	{
-		FSSunnyPlayer Player = Program.BuildScene();
+		FSSunnyPlayer Player = Program.BuildScene(10, 10);
 		Assert.Contains("OnTriggerExit=PlayArea", Run(Player, "x"));
 		Assert.Equal(new Vector3(0, 1, 0), Player.transform.localPosition);
 	}
