@@ -64,7 +64,7 @@ public class FSSunnyPlayer : MonoBehaviour
 		GUI.Window(1, new Rect(Screen.width - 220, 5, 210, 80), InfoWindow, "Info");
 		// The title pads to two digits, e.g. sky index 2 of 10 shows "03/10 (name)"; m_SkyboxList
 		// must not be empty.
-		GUI.Window(2, new Rect(Screen.width - 220, Screen.height - 85, 210, 80), HelpWindow, "" + string.Format("{0:00}", (m_CurrentSkyBox + 1)) + "/" + string.Format("{0:00}", m_SkyboxList.Length) + " (" + m_SkyboxList[m_CurrentSkyBox].name + ")");
+		GUI.Window(2, new Rect(Screen.width - 220, Screen.height - 85, 210, 80), HelpWindow, string.Format("{0:00}", (m_CurrentSkyBox + 1)) + "/" + string.Format("{0:00}", m_SkyboxList.Length) + " (" + m_SkyboxList[m_CurrentSkyBox].name + ")");
 	}
 	
 	/// <summary>
